@@ -166,8 +166,8 @@ namespace CustumlXP
 			// number.
 			Registry.SetValue("HKEY_LOCAL_MACHINE\\SYSTEM\\CurrentControlSet\\Control\\Session Manager", "SafeDllSearchMode", SafeDllSearchMode.SelectedIndex);
 			// Checked is stored as 0, matching the read in InitDialog, where only 0 counts as
-			// checked.
-			Registry.SetValue("HKEY_CURRENT_USER\\Control Panel\\Desktop", "ForegroundLockTimeout", ForegroundLockTimeout.Checked ? 0 : 20000);
+			// checked; unchecked restores the default 200000 that InitDialog assumes.
+			Registry.SetValue("HKEY_CURRENT_USER\\Control Panel\\Desktop", "ForegroundLockTimeout", ForegroundLockTimeout.Checked ? 0 : 200000);
 			string[] array = new string[]
 			{
 				"NoStartMenuMorePrograms",

@@ -195,8 +195,8 @@ namespace CustumlXP.Tests
 			Assert.Null(Registry.GetValue(Desktop, "AutoEndTasks", null));
 		}
 
-		// The two boxes stored inverted write non-zero only when unticked; an unticked AutoEndTasks
-		// is written as the string "0".
+		// The two boxes stored inverted write their defaults when unticked (ForegroundLockTimeout
+		// 200000, as InitDialog assumes); an unticked AutoEndTasks is written as the string "0".
 		[Fact]
 		public void UntickedBoxesWriteTheirOffValues()
 		{
@@ -207,7 +207,7 @@ namespace CustumlXP.Tests
 			Find<CheckBox>(form, "EnableBalloonTips").Checked = false;
 			Find<Button>(form, "OkButton").PerformClick();
 
-			Assert.NotEqual(0, Registry.GetValue(Desktop, "ForegroundLockTimeout", null));
+			Assert.Equal(200000, Registry.GetValue(Desktop, "ForegroundLockTimeout", null));
 			Assert.Equal(1, Registry.GetValue(Advanced, "EnableBalloonTips", null));
 			Assert.Equal("0", Registry.GetValue(Desktop, "AutoEndTasks", null));
 		}

@@ -102,14 +102,10 @@ namespace CustumlXP
 
 		private void InitDialog()
 		{
-			int num = ReadInt("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Policies\\Explorer", "NoWindowsUpdate", 0);
-			NoWindowsUpdate.Checked = (num != 0);
-			int num2 = ReadInt("HKEY_LOCAL_MACHINE\\Software\\Microsoft\\Windows\\CurrentVersion\\Policies\\Explorer", "NoSharedDocuments", 0);
-			NoSharedDocuments.Checked = (num2 != 0);
-			int num3 = ReadInt("HKEY_LOCAL_MACHINE\\SYSTEM\\CurrentControlSet\\Control\\Session Manager", "SafeDllSearchMode", 0);
-			SafeDllSearchMode.SelectedIndex = num3;
-			int num4 = ReadInt("HKEY_CURRENT_USER\\Control Panel\\Desktop", "ForegroundLockTimeout", 200000);
-			ForegroundLockTimeout.Checked = (num4 == 0);
+			NoWindowsUpdate.Checked = (ReadInt("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Policies\\Explorer", "NoWindowsUpdate", 0) != 0);
+			NoSharedDocuments.Checked = (ReadInt("HKEY_LOCAL_MACHINE\\Software\\Microsoft\\Windows\\CurrentVersion\\Policies\\Explorer", "NoSharedDocuments", 0) != 0);
+			SafeDllSearchMode.SelectedIndex = ReadInt("HKEY_LOCAL_MACHINE\\SYSTEM\\CurrentControlSet\\Control\\Session Manager", "SafeDllSearchMode", 0);
+			ForegroundLockTimeout.Checked = (ReadInt("HKEY_CURRENT_USER\\Control Panel\\Desktop", "ForegroundLockTimeout", 200000) == 0);
 			// The order must match the StartMenuItem list and the name array in OkButton_Click:
 			// MenuItem[i] belongs to combo entry i.
 			string[] array = new string[]
@@ -138,11 +134,9 @@ namespace CustumlXP
 			// HideItem_CheckedChanged indexes MenuItem with it.
 			StartMenuItem.SelectedIndex = 0;
 			HideItem.Checked = ((this.MenuItem[0] == 0) ? false : true);
-			int num5 = ReadInt("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced", "EnableBalloonTips", 1);
 			// The box is labelled as disabling, so it is checked when the stored value is 0.
-			EnableBalloonTips.Checked = (num5 == 0);
-			int num6 = ReadInt("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced", "TaskbarGroupSize", 0);
-			TaskbarGroupSize.SelectedIndex = num6;
+			EnableBalloonTips.Checked = (ReadInt("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced", "EnableBalloonTips", 1) == 0);
+			TaskbarGroupSize.SelectedIndex = ReadInt("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced", "TaskbarGroupSize", 0);
 			// AutoEndTasks is stored as a string "1"/"0", not a DWORD, so it cannot go through
 			// ReadInt.
 			if (Registry.GetValue("HKEY_CURRENT_USER\\Control Panel\\Desktop", "AutoEndTasks", null) == null)

@@ -108,7 +108,7 @@ namespace CustumlXP
 			ForegroundLockTimeout.Checked = (ReadInt("HKEY_CURRENT_USER\\Control Panel\\Desktop", "ForegroundLockTimeout", 200000) == 0);
 			// The order must match the StartMenuItem list and the name array in OkButton_Click:
 			// MenuItem[i] belongs to combo entry i.
-			string[] array = new string[]
+			string[] valueNames = new string[]
 			{
 				"NoStartMenuMorePrograms",
 				"NoSMMyPictures",
@@ -127,7 +127,7 @@ namespace CustumlXP
 			for (int i = 0; i < 13; i++)
 			{
 				// A missing value reads as 0, meaning the item is shown.
-				this.MenuItem[i] = ReadInt("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Policies\\Explorer", array[i], 0);
+				this.MenuItem[i] = ReadInt("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Policies\\Explorer", valueNames[i], 0);
 			}
 			// Selecting index 0 raises ItemSelected, which reads MenuItem, so the loop above must
 			// run first. HideItem must not change while SelectedIndex is still -1, because
@@ -144,8 +144,8 @@ namespace CustumlXP
 				AutoEndTasks.Checked = false;
 				return;
 			}
-			string strA = (string)Registry.GetValue("HKEY_CURRENT_USER\\Control Panel\\Desktop", "AutoEndTasks", null);
-			AutoEndTasks.Checked = (string.Compare(strA, "1") == 0);
+			string value = (string)Registry.GetValue("HKEY_CURRENT_USER\\Control Panel\\Desktop", "AutoEndTasks", null);
+			AutoEndTasks.Checked = (string.Compare(value, "1") == 0);
 		}
 
 		/// <summary>
@@ -162,7 +162,7 @@ namespace CustumlXP
 			// Checked is stored as 0, matching the read in InitDialog, where only 0 counts as
 			// checked; unchecked restores the default 200000 that InitDialog assumes.
 			Registry.SetValue("HKEY_CURRENT_USER\\Control Panel\\Desktop", "ForegroundLockTimeout", ForegroundLockTimeout.Checked ? 0 : 200000);
-			string[] array = new string[]
+			string[] valueNames = new string[]
 			{
 				"NoStartMenuMorePrograms",
 				"NoSMMyPictures",
@@ -181,7 +181,7 @@ namespace CustumlXP
 			// All 13 values are written every time, so unchanged items get an explicit 0 or 1.
 			for (int i = 0; i < 13; i++)
 			{
-				Registry.SetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Policies\\Explorer", array[i], this.MenuItem[i]);
+				Registry.SetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Policies\\Explorer", valueNames[i], this.MenuItem[i]);
 			}
 			Registry.SetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced", "EnableBalloonTips", EnableBalloonTips.Checked ? 0 : 1);
 			Registry.SetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced", "TaskbarGroupSize", TaskbarGroupSize.SelectedIndex);

@@ -133,7 +133,7 @@ namespace CustumlXP
 			// run first. HideItem must not change while SelectedIndex is still -1, because
 			// HideItem_CheckedChanged indexes MenuItem with it.
 			StartMenuItem.SelectedIndex = 0;
-			HideItem.Checked = ((this.MenuItem[0] == 0) ? false : true);
+			HideItem.Checked = (this.MenuItem[0] != 0);
 			// The box is labelled as disabling, so it is checked when the stored value is 0.
 			EnableBalloonTips.Checked = (ReadInt("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced", "EnableBalloonTips", 1) == 0);
 			TaskbarGroupSize.SelectedIndex = ReadInt("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced", "TaskbarGroupSize", 0);
@@ -263,7 +263,7 @@ namespace CustumlXP
 		{
 			// Shows the stored state of the newly selected item. This also raises CheckedChanged,
 			// which writes the same value back.
-			HideItem.Checked = ((this.MenuItem[StartMenuItem.SelectedIndex] == 0) ? false : true);
+			HideItem.Checked = (this.MenuItem[StartMenuItem.SelectedIndex] != 0);
 		}
 
 		protected override void Dispose(bool disposing)

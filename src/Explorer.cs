@@ -73,7 +73,7 @@ namespace CustumlXP
 
 		public const int MAX_ITEM = 13;
 
-		private int[] MenuItem = new int[13];
+		private int[] MenuItem = new int[MAX_ITEM];
 
 		public Explorer()
 		{
@@ -124,7 +124,7 @@ namespace CustumlXP
 				"StartMenuLogoff",
 				"NoClose"
 			};
-			for (int i = 0; i < 13; i++)
+			for (int i = 0; i < MAX_ITEM; i++)
 			{
 				// A missing value reads as 0, meaning the item is shown.
 				this.MenuItem[i] = ReadInt("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Policies\\Explorer", valueNames[i], 0);
@@ -179,7 +179,7 @@ namespace CustumlXP
 				"NoClose"
 			};
 			// All 13 values are written every time, so unchanged items get an explicit 0 or 1.
-			for (int i = 0; i < 13; i++)
+			for (int i = 0; i < MAX_ITEM; i++)
 			{
 				Registry.SetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Policies\\Explorer", valueNames[i], this.MenuItem[i]);
 			}
